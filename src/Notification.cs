@@ -158,9 +158,8 @@ namespace AlraTro
                     Print_Cash(rowindex);
                     Print_Kitchen(rowindex);
 
-                    // Every call gets a different printer key, but Print_Service reads its copy
-                    // count from "printerservicenumber" and ignores printservicenumber. All three
-                    // service printers therefore print the same number of copies.
+                    // Every call gets its own printer key and copy-count key, so each service
+                    // printer prints its own number of copies.
                     Print_Service(rowindex, "printerservice", "printerservicenumber");
                     Print_Service(rowindex, "printerservice2", "printerservicenumber2");
                     Print_Service(rowindex, "printerservice3", "printerservicenumber3");
@@ -313,9 +312,9 @@ namespace AlraTro
                     // position once nameless orders are skipped.
                     int rowindex = 0;
                     // The list is reordered newest-first by id and written back to Global, so the
-                    // grid rows and the review list stay in the same order. The sort is on the id
-                    // string, so "99" comes after "100".
-                    Global.notificationResult.review = Global.notificationResult.review.OrderByDescending(c => c.id).ToList();
+                    // grid rows and the review list stay in the same order. The ids are sorted as
+                    // numbers, so "100" comes before "99".
+                    Global.notificationResult.review = Global.notificationResult.review.OrderByDescending(c => Convert.ToInt64(c.id)).ToList();
                     foreach (ReviewItem item in Global.notificationResult.review)
                     {
                         // Orders without a customer name get no row. From here on the grid row
@@ -676,9 +675,9 @@ namespace AlraTro
         {
             try
             {
-                // The copy count always comes from "printerservicenumber", whatever key the caller
-                // passes. The printer name does come from printservice.
-                int i = int.Parse(GeneralService.GetConfigValue("printerservicenumber"));
+                // The copy count comes from printservicenumber and the printer name from
+                // printservice, the keys the caller passes.
+                int i = int.Parse(GeneralService.GetConfigValue(printservicenumber));
                 if (i < 1)
                 {
                     return;

@@ -539,7 +539,10 @@ namespace AlraTro
             {
                 MessageBoxManager.Unregister();
                 notifyIcon.Visible = false;
-                Application.Exit();
+                // Mono's Application.Exit raises FormClosing again without .NET's guard, so the
+                // exit is not asked for a second time while it is under way.
+                if (e.CloseReason != CloseReason.ApplicationExitCall)
+                    Application.Exit();
             }
             catch (Exception)
             {
@@ -765,6 +768,8 @@ namespace AlraTro
                         {
                             Services.AuthenticationService.SetCurrentUserNamePassword(EnteredUserName, EnteredPassword);
                             Services.AuthenticationService.SetAuthenticationLoginToken(result.Authorization);
+                            Global.token = result.Authorization;
+                            Global.RestaurantInfo = Services.CustomerService.RestaurantInfo(Global.token);
 
                             MessageBox.Show(".شما با موفقیت وارد حساب کاربری خود شدید" + Environment.NewLine + "از این پس با اجرای ویندوز برنامه به صورت اتوماتیک اجرا خواهد شد" + Environment.NewLine + ".و برنامه در قسمت پایین سمت راست کنار ساعت دردسترس می باشد", Global.AppTitle, MessageBoxButtons.OK, MessageBoxIcon.Information, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
 

@@ -40,5 +40,9 @@ namespace AlraTro.Services
         /// Must match the literal "APIServer" that Program uses when it writes the default.
         /// </summary>
         public const string APIServer = "APIServer";
+        /// <summary>
+        /// Base address of the SMS gateway; the public gateway when absent.
+        /// </summary>
+        public const string SMSServer = "smsserver";
     }
 }

@@ -359,7 +359,7 @@ namespace AlraTro.Services
         {
             try
             {
-                var client = new RestClient("https://api.ghasedaksms.com/v2/send/verify");
+                var client = new RestClient((GeneralService.GetConfigValue(ConstKeyService.SMSServer) ?? "https://api.ghasedaksms.com") + "/v2/send/verify");
                 var request = new RestRequest(Method.POST);
                 // The apikey is read from config on every call, under the key SMSApiKey.
                 request.AddHeader("apikey", GeneralService.GetConfigValue(ConstKeyService.SMSApiKey));
@@ -384,7 +384,7 @@ namespace AlraTro.Services
         {
             try
             {
-                var client = new RestClient("https://api.ghasedaksms.com/v2/send/verify");
+                var client = new RestClient((GeneralService.GetConfigValue(ConstKeyService.SMSServer) ?? "https://api.ghasedaksms.com") + "/v2/send/verify");
                 var request = new RestRequest(Method.POST);
                 request.AddHeader("apikey", GeneralService.GetConfigValue(ConstKeyService.SMSApiKey));
                 request.AddParameter("receptor", receptor);

@@ -5,7 +5,6 @@ using AlraTro.Services;
 using System.Windows.Forms;
 using System.IO;
 using Stimulsoft.Report;
-using Stimulsoft.Report.Engine;
 using System.Data.SqlClient;
 using LiteDB;
 using System.Configuration;
@@ -149,7 +148,7 @@ namespace AlraTro.Services
                         var collection = db.GetCollection<CourierDriver>("CourierDriver");
 
                         //assign data to collection object
-                        var result = collection.Find(x => x.FullName.Contains(FullName));
+                        var result = collection.Find(x => x.FullName.Contains(FullName)).ToList();
                         return result;
                     }
                 }
@@ -334,7 +333,7 @@ namespace AlraTro.Services
                     {
                         var collection = db.GetCollection<OrderDelivery>("OrderDelivery");
                         // Matches every delivery whose DriverId equals the given value.
-                        var result = collection.Find(x => x.DriverId == DriverId);
+                        var result = collection.Find(x => x.DriverId == DriverId).ToList();
                         return result;
                     }
                 }
@@ -352,7 +351,7 @@ namespace AlraTro.Services
                         var collection = db.GetCollection<OrderDelivery>("OrderDelivery");
 
                         //assign data to collection object
-                        var result = collection.FindAll();
+                        var result = collection.FindAll().ToList();
                         return result;
                     }
                 }
