@@ -361,7 +361,6 @@ namespace AlraTro
                         try
                         {
                             DataGridViewButtonCell cell2 = (DataGridViewButtonCell)dg_Orders.Rows[rowindex].Cells[9];
-                            cell2.FlatStyle = FlatStyle.Popup;
 
                             if (!string.IsNullOrEmpty(item.delivery_driver))
                             {
@@ -372,6 +371,8 @@ namespace AlraTro
                                 cell2.Value = "تحویل به  ...";
                                 cell2.Style.BackColor = Color.FromArgb(217, 238, 244);
                             }
+                            // Set last: Mono refuses Popup on a button cell and throws here.
+                            cell2.FlatStyle = FlatStyle.Popup;
                         }
                         catch (Exception)
                         {

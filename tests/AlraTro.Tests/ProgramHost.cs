@@ -53,7 +53,7 @@ namespace AlraTro.Tests
                     catch (Exception e) { error = e.ToString(); }
                     done.Set();
                 });
-                done.Wait();
+                if (!done.Wait(TimeSpan.FromMinutes(2))) return "the test hung";
             }
             return error;
         }
@@ -74,6 +74,12 @@ namespace AlraTro.Tests
             Global.LiteDBConnectionString = "Filename=" + Path.Combine(dir, "tests.db");
             File.Delete(Path.Combine(dir, "tests.db"));
             File.Copy(Path.Combine(Repository, "stubs", "server", "seed.json"), StateFile, true);
+            // The program reads its templates from Application.StartupPath, which is the test
+            // host's folder here.
+            foreach (string template in Directory.GetFiles(dir, "*.mrt"))
+            {
+                File.Copy(template, Path.Combine(Application.StartupPath, Path.GetFileName(template)), true);
+            }
         }
 
         public static string Repository

@@ -23,7 +23,7 @@ namespace AlraTro.Tests
         public static Step Do(Action act) => new Step { Ready = () => true, Act = act };
         public static Step When(Func<bool> ready, Action act = null) => new Step { Ready = ready, Act = act ?? (() => { }) };
         /// <summary>Waits for a message box, checks its text holds the given part, and presses its first button.</summary>
-        public static Step Answer(string part, string button = null) => When(() => Box() != null, () =>
+        public static Step Answer(string part, string button = null) => When(() => Box() != null && Buttons(Box()).Any(b => button == null || b.Text == button), () =>
         {
             Form box = Box();
             string text = MessageText(box);
