@@ -6,7 +6,7 @@ PORT="${PORT:-8765}"
 mkdir -p ~/.fonts
 cp "$ROOT/node_modules/vazir-font/dist/Farsi-Digits/Vazir-Regular-FD.ttf" ~/.fonts/Vazir-FD.ttf
 fc-cache -f >/dev/null
-if [ -z "$DISPLAY" ]; then
+if [ -z "${DISPLAY:-}" ]; then
   export DISPLAY=:99
   [ -e /tmp/.X11-unix/X99 ] || (setsid Xvfb :99 -screen 0 1280x1024x24 >/dev/null 2>&1 < /dev/null &)
   sleep 1
