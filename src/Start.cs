@@ -61,6 +61,9 @@ namespace AlraTro
         public Start()
         {
             InitializeComponent();
+            // Mono draws the empty MDI client area over the login panel; no form is an MDI
+            // child of this one.
+            IsMdiContainer = false;
         }
 
         #endregion Constructors 
