@@ -17,7 +17,7 @@ namespace Stimulsoft.Report
     {
         XDocument template;
         readonly Dictionary<string, DataTable> data = new Dictionary<string, DataTable>();
-        public List<string> RenderedLines { get; } = new List<string>();
+        readonly List<string> RenderedLines = new List<string>();
         public event EventHandler Printed;
 
         public void Load(string path)

@@ -133,6 +133,6 @@ namespace AlraTro.Tests
         /// <summary>The stand-in server's data file, to read or change.</summary>
         public static JObject State() => JObject.Parse(File.ReadAllText(ProgramHost.StateFile));
         public static void State(JObject state) => File.WriteAllText(ProgramHost.StateFile, state.ToString());
-        public static string Code() => (string)JArray.Parse(ProgramHost.Get("/outbox")).Last["message"].ToString().Split(' ').Last();
+        public static string Code() => JArray.Parse(ProgramHost.Get("/outbox")).Last["message"].ToString().Split(' ').Last();
     }
 }
