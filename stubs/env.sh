@@ -8,8 +8,11 @@ cp "$ROOT/node_modules/vazir-font/dist/Farsi-Digits/Vazir-Regular-FD.ttf" ~/.fon
 fc-cache -f >/dev/null
 if [ -z "${DISPLAY:-}" ]; then
   export DISPLAY=:99
-  [ -e /tmp/.X11-unix/X99 ] || (setsid Xvfb :99 -screen 0 1280x1024x24 >/dev/null 2>&1 < /dev/null &)
-  sleep 1
+  if ! pgrep -f "Xvfb :99" >/dev/null; then
+    rm -f /tmp/.X99-lock /tmp/.X11-unix/X99
+    (setsid Xvfb :99 -screen 0 1280x1024x24 > /tmp/alratro-xvfb.log 2>&1 < /dev/null &)
+    for i in $(seq 1 40); do [ -e /tmp/.X11-unix/X99 ] && break; sleep 0.25; done
+  fi
 fi
 if ! curl -s "http://127.0.0.1:$PORT/outbox" >/dev/null; then
   (setsid python3 "$ROOT/stubs/server/server.py" --port "$PORT" > /tmp/alratro-server.log 2>&1 < /dev/null &)
