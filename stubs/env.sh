@@ -1,12 +1,13 @@
 # Sourced by stubs/start.sh and tests/run.sh: installs the Vazir FD font for fontconfig, starts
-# Xvfb when there is no display and the stand-in order server (stubs/server) when it is not up.
+# Xvfb when no display is up and the stand-in order server (stubs/server) when it is not up.
 ROOT="$(cd "$(dirname "${BASH_SOURCE[0]}")/.." && pwd)"
 PORT="${PORT:-8765}"
 [ -d "$ROOT/node_modules/vazir-font" ] || (cd "$ROOT" && npm install --no-audit --no-fund)
 mkdir -p ~/.fonts
 cp "$ROOT/node_modules/vazir-font/dist/Farsi-Digits/Vazir-Regular-FD.ttf" ~/.fonts/Vazir-FD.ttf
 fc-cache -f >/dev/null
-if [ -z "${DISPLAY:-}" ]; then
+DISPLAY_NUMBER="${DISPLAY:-}"; DISPLAY_NUMBER="${DISPLAY_NUMBER#*:}"
+if [ -z "${DISPLAY:-}" ] || [ ! -e "/tmp/.X11-unix/X${DISPLAY_NUMBER%%.*}" ]; then
   export DISPLAY=:99
   if ! pgrep -f "Xvfb :99" >/dev/null; then
     rm -f /tmp/.X99-lock /tmp/.X11-unix/X99
