@@ -329,6 +329,8 @@ namespace AlraTro
                         // columns. Column 9 is filled in below. Convert.ToDateTime throws on an
                         // unparseable time, and the catch below then stops the refresh partway.
                         dg_Orders.Rows.Add(item.id, item.name, item.tel, Convert.ToDateTime(item.time).ToString("HH:mm"), item.address, GeneralService.GetnotificationType(item.bank), "متوجه شدم", null, null);
+                        // Mono's new rows share the template's style; each row gets its own copy.
+                        dg_Orders.Rows[rowindex].DefaultCellStyle = new DataGridViewCellStyle(dg_Orders.RowTemplate.DefaultCellStyle);
 
                         if (item.read_status)
                         {
@@ -937,6 +939,7 @@ namespace AlraTro
             lbl1.TabIndex = 1;
             lbl1.Text = "تعداد آخرین سفارشات امروز : ";
             lbl1.TextAlign = ContentAlignment.MiddleCenter;
+            timer1.Enabled = true;
             timer1.Interval = 65000;
             timer1.Tick += Timer1_Tick;
             dataGridViewCellStyle5.Alignment = DataGridViewContentAlignment.MiddleCenter;

@@ -27,6 +27,9 @@ namespace AlraTro.Tests
                         Assert.Equal(new[] { "101", "100", "99", "98" }, grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[0].Value.ToString()));
                         Assert.Equal(Color.FromArgb(214, 230, 208), Row(grid, "98").DefaultCellStyle.BackColor);
                         Assert.True(Row(grid, "101").DefaultCellStyle.Font.Bold);
+                        Assert.Null(Row(grid, "98").DefaultCellStyle.Font);
+                        Assert.Equal(Color.Empty, Row(grid, "101").DefaultCellStyle.BackColor);
+                        Assert.True(Get<Timer>(Form<Notification>(), "timer1").Enabled);
                         Assert.Equal(Color.FromArgb(255, 161, 161), Row(grid, "101").Cells[8].Style.BackColor);
                         Assert.Equal(Color.Orange, Row(grid, "99").Cells[8].Style.BackColor);
                         Assert.Equal(Color.Yellow, Row(grid, "100").Cells[4].Style.BackColor);
@@ -62,6 +65,7 @@ namespace AlraTro.Tests
                     {
                         Click(Grid(), 6, "101");
                         Assert.Equal(Color.Green, Row(Grid(), "101").DefaultCellStyle.BackColor);
+                        Assert.Equal(Color.FromArgb(214, 230, 208), Row(Grid(), "98").DefaultCellStyle.BackColor);
                         Assert.Equal("2", Get<Label>(Form<Notification>(), "lblUnreadCount").Text);
                         Assert.True((bool)State()["orders"][3]["read_status"]);
                         Global.token = "unknown";

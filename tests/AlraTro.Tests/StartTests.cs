@@ -216,7 +216,7 @@ namespace AlraTro.Tests
                         Click(Menu("menuPeyk"));
                         Assert.NotNull(Form<Forms.CourierDriver>());
                         Click(Menu("btn_About"));
-                        Assert.Contains(Application.ProductVersion, Get<Label>(Form<About>(), "lbl_Version").Text);
+                        Assert.Equal("نسخه 1.0.0", Get<Label>(Form<About>(), "lbl_Version").Text);
                         Click(Menu("btn_EnterToPanel"));
                         Call(Form<Start>(), "NotifyIcon_BalloonTipClicked", null, EventArgs.Empty);
                         Global.notificationResult.result = "0";
