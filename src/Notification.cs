@@ -52,13 +52,12 @@ namespace AlraTro
 
                 // Column 9 is the courier/SMS column and column 6 is the "seen" button. Both
                 // indexes depend on the column order in InitializeComponent. A missing or
-                // non-numeric config value throws, and the empty catch then leaves both columns
-                // shown.
-                if (!(int.Parse(GeneralService.GetConfigValue("deliverymodule")) == 1))
+                // non-numeric config value reads as 0 and hides its column.
+                if (!(GeneralService.GetConfigNumber("deliverymodule") == 1))
                 {
                     this.dg_Orders.Columns[9].Visible = false;
                 }
-                if (!(int.Parse(GeneralService.GetConfigValue("enableseebutton")) == 1))
+                if (!(GeneralService.GetConfigNumber("enableseebutton") == 1))
                 {
                     this.dg_Orders.Columns[6].Visible = false;
                 }
@@ -135,7 +134,7 @@ namespace AlraTro
                 }
                 else
                 {
-                    if (!order.read_status && int.Parse(GeneralService.GetConfigValue("enableseebutton")) != 1)
+                    if (!order.read_status && GeneralService.GetConfigNumber("enableseebutton") != 1)
                     {
                         string token = Global.token;
                         if (CustomerService.SeeOrders(token, orderid).status == "true")
@@ -214,8 +213,8 @@ namespace AlraTro
                         ReviewItem order = Global.notificationResult.review.Where(c => c.id.Equals(orderid.Trim())).FirstOrDefault();
 
                         // A pickup order gets a text message and is marked delivered right away,
-                        // with no courier dialog.
-                        if (order.address.Contains("مراجعه و دریافت حضوری"))
+                        // with no courier dialog. It is spotted by the same text as in the grid.
+                        if (order.address.Contains("مراجعه و دریافت"))
                         {
                             DataGridViewButtonCell cell = (DataGridViewButtonCell)dg_Orders.Rows[rowindex].Cells[9];
                             // The button text contains "شده" once the order has been handled, so a
@@ -300,7 +299,9 @@ namespace AlraTro
         public void SetNotificationInDG()
         {
             // The grid is rebuilt from scratch on load and on each timer tick, so per-row colours
-            // and button texts always come from the order data, not from earlier clicks.
+            // and button texts always come from the order data, not from earlier clicks. The
+            // scroll position is read before the rows are cleared.
+            var firstDisplayed = dg_Orders.FirstDisplayedScrollingRowIndex;
             dg_Orders.Rows.Clear();
             lblUnreadCount.Text = Global.unreadCount.ToString();
             lblOrdersCount.Text = Global.ordersCount.ToString();
@@ -326,9 +327,9 @@ namespace AlraTro
                         }
                         // The values follow the designer column order: code, name, tel, time,
                         // address, payment type, the "seen" button text, then the two image
-                        // columns. Column 9 is filled in below. Convert.ToDateTime throws on an
-                        // unparseable time, and the catch below then stops the refresh partway.
-                        dg_Orders.Rows.Add(item.id, item.name, item.tel, Convert.ToDateTime(item.time).ToString("HH:mm"), item.address, GeneralService.GetnotificationType(item.bank), "متوجه شدم", null, null);
+                        // columns. Column 9 is filled in below. A time that does not parse is shown
+                        // as the server sent it.
+                        dg_Orders.Rows.Add(item.id, item.name, item.tel, DateTime.TryParse(item.time, out DateTime time) ? time.ToString("HH:mm") : item.time, item.address, GeneralService.GetnotificationType(item.bank), "متوجه شدم", null, null);
                         // Mono's new rows share the template's style; each row gets its own copy.
                         dg_Orders.Rows[rowindex].DefaultCellStyle = new DataGridViewCellStyle(dg_Orders.RowTemplate.DefaultCellStyle);
 
@@ -342,9 +343,8 @@ namespace AlraTro
                         }
 
                         // A description longer than five characters tints the details cell red, so
-                        // notes on an order stand out. A null description throws here and ends the
-                        // refresh.
-                        if (item.description.Length > 5)
+                        // notes on an order stand out. An order with no description gets no tint.
+                        if (item.description != null && item.description.Length > 5)
                         {
                             DataGridViewImageCell cell = (DataGridViewImageCell)dg_Orders.Rows[rowindex].Cells[8];
                             cell.Style.BackColor = Color.FromArgb(255, 161, 161);
@@ -382,8 +382,7 @@ namespace AlraTro
 
                         // Pickup orders are spotted by this address text. They get a yellow
                         // address cell and an SMS button instead of a courier button. The click
-                        // handler tests a longer phrase, so both texts have to keep matching the
-                        // same orders.
+                        // handler tests the same text.
                         if (string.IsNullOrEmpty(item.delivery_driver) && item.address.Contains("مراجعه و دریافت"))
                         {
                             dg_Orders.Rows[rowindex].Cells[4].Style.BackColor = Color.Yellow;
@@ -395,10 +394,8 @@ namespace AlraTro
                         rowindex++;
                     }
 
-                    // The scroll position is read and written straight back after the rows are
-                    // rebuilt. Clearing and refilling the grid would otherwise leave this position
-                    // out of step.
-                    var firstDisplayed = dg_Orders.FirstDisplayedScrollingRowIndex;
+                    // The scroll position read before the rows were cleared is written back once
+                    // they are rebuilt.
                     dg_Orders.FirstDisplayedScrollingRowIndex = firstDisplayed;
                 }
                 catch (Exception)

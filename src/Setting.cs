@@ -33,23 +33,22 @@ namespace AlraTro
                     }
 
                 }
-                // Every read below sits inside one try. If any Int32.Parse throws, for example on
-                // a missing or non-numeric value, every control after it keeps its designer
-                // default, and the error is silently swallowed.
+                // A missing or non-numeric number reads as 0, the designer default, so one bad
+                // value does not stop the reads of the others.
                 string notificationSound = GeneralService.GetConfigValue("notificationsound");//صدا
                 string printercash = GeneralService.GetConfigValue("printercash");//چاپگر صندوق
                 int sleepafterupdate;
-                sleepafterupdate = Int32.Parse(GeneralService.GetConfigValue("sleepsec"));
+                sleepafterupdate = GeneralService.GetConfigNumber("sleepsec");
                 string printerkitch = GeneralService.GetConfigValue("printerkitch");//چاپگر آشپزخانه
                 string printerService = GeneralService.GetConfigValue("printerservice");//چاپگر آماده سازی
                 string printerService2 = GeneralService.GetConfigValue("printerservice2");//چاپگر آماده سازی
                 string printerService3 = GeneralService.GetConfigValue("printerservice3");//چاپگر آماده سازی
-                int printercashnumber = Int32.Parse(GeneralService.GetConfigValue("printercashnumber"));//تعداد چاپ صندوق
-                int printerkitchnumber = Int32.Parse(GeneralService.GetConfigValue("printerkitchnumber"));//تعداد چاپ آشپزخانه
-                int printerservicenumber = Int32.Parse(GeneralService.GetConfigValue("printerservicenumber"));//تعداد چاپ آماده سازی
-                int printerservicenumber2 = Int32.Parse(GeneralService.GetConfigValue("printerservicenumber2"));//تعداد چاپ آماده سازی
-                int printerservicenumber3 = Int32.Parse(GeneralService.GetConfigValue("printerservicenumber3"));//تعداد چاپ آماده سازی
-                int printerpreview = Int32.Parse(GeneralService.GetConfigValue("printerpreview"));//پیش نمایش چاپ
+                int printercashnumber = GeneralService.GetConfigNumber("printercashnumber");//تعداد چاپ صندوق
+                int printerkitchnumber = GeneralService.GetConfigNumber("printerkitchnumber");//تعداد چاپ آشپزخانه
+                int printerservicenumber = GeneralService.GetConfigNumber("printerservicenumber");//تعداد چاپ آماده سازی
+                int printerservicenumber2 = GeneralService.GetConfigNumber("printerservicenumber2");//تعداد چاپ آماده سازی
+                int printerservicenumber3 = GeneralService.GetConfigNumber("printerservicenumber3");//تعداد چاپ آماده سازی
+                int printerpreview = GeneralService.GetConfigNumber("printerpreview");//پیش نمایش چاپ
 
                 // These file names must match the ones written in btn_Ok_Click and played by the
                 // pb_ handlers. A stored value that matches none leaves every radio button
@@ -176,19 +175,19 @@ namespace AlraTro
                 }
                 // For these flags only an exact 1 checks the box. Any other number leaves it
                 // unchecked, and saving then writes "0".
-                if (Int32.Parse(GeneralService.GetConfigValue("enableseebutton")) == 1)
+                if (GeneralService.GetConfigNumber("enableseebutton") == 1)
                 {
                     cb_seebutton.Checked = true;
                 }
-                if (Int32.Parse(GeneralService.GetConfigValue("deliverymodule")) == 1)
+                if (GeneralService.GetConfigNumber("deliverymodule") == 1)
                 {
                     cb_deliverymodule.Checked = true;
                 }
-                if (Int32.Parse(GeneralService.GetConfigValue("priceoninvoice")) == 1)
+                if (GeneralService.GetConfigNumber("priceoninvoice") == 1)
                 {
                     cb_priceoninvoice.Checked = true;
                 }
-                if (Int32.Parse(GeneralService.GetConfigValue("deliverypriceoninvoice")) == 1)
+                if (GeneralService.GetConfigNumber("deliverypriceoninvoice") == 1)
                 {
                     cb_deliveryprice.Checked = true;
                 }
@@ -319,8 +318,9 @@ namespace AlraTro
                 GeneralService.SetConfigValue("printerservicenumber2", printerservicenumber2.ToString());
                 GeneralService.SetConfigValue("printerservicenumber3", printerservicenumber3.ToString());
                 // The sleep interval is stored as typed. txtSleep_TextChanged keeps it to digits,
-                // and MaxLength keeps it to at most three of them, so 999 is the largest value.
-                GeneralService.SetConfigValue("sleepsec", txtSleep.Text);
+                // and MaxLength keeps it to at most three of them, so 999 is the largest value. An
+                // empty box writes nothing, so the stored interval is kept.
+                if (txtSleep.Text != "") GeneralService.SetConfigValue("sleepsec", txtSleep.Text);
                 int printerpreview;
                 if (cb_PrinterPreview.Checked == true)//پیش نمایش چاپ
                 {

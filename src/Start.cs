@@ -104,10 +104,9 @@ namespace AlraTro
 
                     timerNotification.Enabled = true;
 
-                    // Int32.Parse throws on a missing or non-numeric value, and the catch below
-                    // then exits the program. Values under 20 seconds, 0 included, become 60. For
-                    // example "15" gives 60000 ms and "30" gives 30000 ms.
-                    int sleepSec = Int32.Parse(Services.GeneralService.GetConfigValue("sleepsec"));
+                    // A missing or non-numeric value reads as 0. Values under 20 seconds, 0
+                    // included, become 60. For example "15" gives 60000 ms and "30" gives 30000 ms.
+                    int sleepSec = Services.GeneralService.GetConfigNumber("sleepsec");
                     if (sleepSec < 20 || sleepSec == 0)
                     {
                         sleepSec = 60;

@@ -9,11 +9,6 @@ namespace AlraTro.Services
     public static class EncryptionService
     {
         /// <summary>
-        /// Default pass phrase used by Encrypt and Decrypt when the caller gives none; text
-        /// encrypted with it can only be decrypted with the same value.
-        /// </summary>
-        private const string EncryptionPassword = "CHANGE_ME_ENCRYPTION_PASSWORD";
-        /// <summary>
         /// Used both as the derived key length and as the cipher block size, so the key and the IV
         /// are each 256 bits (32 bytes).
         /// </summary>
@@ -28,7 +23,7 @@ namespace AlraTro.Services
         /// Encrypts plain text using AES-256-CBC with a random salt and IV.
         /// Returns Base64-encoded result: [Salt(32)] + [IV(32)] + [CipherText]
         /// </summary>
-        public static string Encrypt(string plainText, string passPhrase = EncryptionPassword)
+        public static string Encrypt(string plainText, string passPhrase)
         {
             // A fresh salt and IV for every call means the same text encrypts to different output
             // each time.
@@ -72,7 +67,7 @@ namespace AlraTro.Services
         /// <summary>
         /// Decrypts a Base64-encoded string that was encrypted with <see cref="Encrypt"/>.
         /// </summary>
-        public static string Decrypt(string cipherText, string passPhrase = EncryptionPassword)
+        public static string Decrypt(string cipherText, string passPhrase)
         {
             // The input must be Base64 in the layout written by Encrypt; otherwise the conversion
             // or the decryption throws.

@@ -35,6 +35,15 @@ namespace AlraTro.Services
             return configuration.AppSettings.Settings[key]?.Value;
         }
 
+        /// <summary>
+        /// A missing, empty or non-numeric value reads as 0, the settings form's own default.
+        /// </summary>
+        public static int GetConfigNumber(string key)
+        {
+            int.TryParse(GetConfigValue(key), out int number);
+            return number;
+        }
+
         public static void SetConfigValue(string key, string value)
         {
             Configuration configuration = ConfigurationManager.OpenExeConfiguration(ConfigurationUserLevel.None);

@@ -19,6 +19,10 @@ namespace AlraTro.Tests
             ProgramHost.Run(() =>
             {
                 StoreLogin();
+                var data = State();
+                data["orders"][2]["description"] = JValue.CreateNull();
+                data["orders"][1]["time"] = "ظهر";
+                State(data);
                 Program(
                     Tray,
                     When(() => Form<Notification>() != null, () =>
@@ -37,6 +41,7 @@ namespace AlraTro.Tests
                         Assert.Equal("تحویل به  ...", Row(grid, "101").Cells[9].Value);
                         Assert.Equal("پرداخت آنلاین", Row(grid, "100").Cells[5].Value);
                         Assert.Equal("12:40", Row(grid, "101").Cells[3].Value);
+                        Assert.Equal("ظهر", Row(grid, "99").Cells[3].Value);
                         Assert.Equal("3", Get<Label>(Form<Notification>(), "lblUnreadCount").Text);
                         Assert.Equal("4", Get<Label>(Form<Notification>(), "lblOrdersCount").Text);
                         Assert.True(grid.Columns[6].Visible && grid.Columns[9].Visible);

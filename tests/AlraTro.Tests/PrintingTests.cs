@@ -73,6 +73,7 @@ namespace AlraTro.Tests
             {
                 StoreLogin();
                 GeneralService.SetConfigValue("printerkitch", "kitchen");
+                GeneralService.DeleteConfig("printerpreview");
                 Setting setting = null;
                 Program(
                     Tray,
@@ -133,7 +134,11 @@ namespace AlraTro.Tests
                         Assert.Equal("cash", Get<LinkLabel>(setting, "link_PrinterCash").Text);
                         Assert.True(Get<CheckBox>(setting, "cb_PrinterPreview").Checked);
                         Assert.False(Get<CheckBox>(setting, "cb_priceoninvoice").Checked);
+                        Get<TextBox>(setting, "txtSleep").Text = "";
+                        Click(Get<Button>(setting, "btn_Ok"));
                     }),
+                    Answer("با موفقیت ذخیره شد"),
+                    When(() => Form<Setting>() == null, () => Assert.Equal("45", GeneralService.GetConfigValue("sleepsec"))),
                     Exit);
             });
         }
