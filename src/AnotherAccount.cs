@@ -54,7 +54,7 @@ namespace AlraTro
             else
             {
                 lbl_Message.Text = string.Empty;
-                LoginResult loginResult = CustomerService.LoginAsync(strUserName, strPassword);
+                LoginResult loginResult = CustomerService.Login(strUserName, strPassword);
                 if (loginResult.status)
                 {
                     EnteredUserName = strUserName;

@@ -90,7 +90,7 @@ namespace AlraTro
                 // Designer starts this form minimized with Opacity 0, so the form stays invisible
                 // unless this check fails. A stored login skips the login screen and goes straight
                 // to tray polling.
-                if (Services.AuthenticationService.IsLoginAsync())
+                if (Services.AuthenticationService.IsLogin())
                 {
                     // Restaurant info is fetched before hiding and polling start. If it throws,
                     // the catch shows the connection error and exits the program.
@@ -187,7 +187,7 @@ namespace AlraTro
                     // A successful first step only reveals the verification-code panel. The
                     // credentials are kept in fields because TwoStepVerification needs them again,
                     // and nothing is stored yet.
-                    Services.LoginResult loginResult = Services.CustomerService.LoginAsync(strUserName, strPassword);
+                    Services.LoginResult loginResult = Services.CustomerService.Login(strUserName, strPassword);
                     if (loginResult.status)
                     {
                         EnteredUserName = strUserName;
@@ -250,7 +250,7 @@ namespace AlraTro
             if (!String.IsNullOrEmpty(strToken))
             {
 
-                Services.NotificationResult result = Services.CustomerService.GetNotificationAsync(strToken);
+                Services.NotificationResult result = Services.CustomerService.GetNotification(strToken);
 
                 if (result != null)
                 {
@@ -697,7 +697,7 @@ namespace AlraTro
             if (!string.IsNullOrEmpty(token))
             {
                 Services.NotificationResult notificationResult;
-                notificationResult = Services.CustomerService.GetDelaysAsync(token);
+                notificationResult = Services.CustomerService.GetDelays(token);
                 // The delays window opens only for status "true" and a count above zero. A zero
                 // count leaves any open window as it is.
                 if (notificationResult.status == "true" && notificationResult.result != null && Convert.ToInt32(notificationResult.result) > 0)

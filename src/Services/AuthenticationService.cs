@@ -81,10 +81,10 @@ namespace AlraTro.Services
             }
         }
         /// <summary>
-        /// Blocks on a network call despite the name. It sets Global.token before validation, so an
+        /// Blocks on a network call. It sets Global.token before validation, so an
         /// invalid stored token still remains in Global.
         /// </summary>
-        public static bool IsLoginAsync()
+        public static bool IsLogin()
         {
             try
             {
@@ -92,7 +92,7 @@ namespace AlraTro.Services
                 if (!string.IsNullOrEmpty(token))
                 {
                     Global.token = token;
-                    return CustomerService.ValidateTokenAsync(token);
+                    return CustomerService.ValidateToken(token);
                 }
             }
             catch (Exception) { }

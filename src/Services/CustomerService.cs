@@ -17,7 +17,7 @@ namespace AlraTro.Services
         /// The Authorization in the response is copied into LoginToken, so callers can read either
         /// one.
         /// </summary>
-        public static LoginResult LoginAsync(string UserName = "", string Password = "")
+        public static LoginResult Login(string UserName = "", string Password = "")
         {
             try
             {
@@ -74,7 +74,7 @@ namespace AlraTro.Services
         /// <summary>
         /// On success, the server's open flag is also saved to config as a side effect.
         /// </summary>
-        public static NotificationResult GetNotificationAsync(string token)
+        public static NotificationResult GetNotification(string token)
         {
             try
             {
@@ -237,7 +237,7 @@ namespace AlraTro.Services
         /// The token is sent as a form parameter, not as a header. A non-200 reply, a null body or
         /// any other status than "true" all give false.
         /// </summary>
-        public static bool ValidateTokenAsync(string token)
+        public static bool ValidateToken(string token)
         {
             try
             {
@@ -257,9 +257,9 @@ namespace AlraTro.Services
         }
         /// <summary>
         /// On 200, the parsed object is returned even if it is null, and no open flag is saved,
-        /// unlike GetNotificationAsync.
+        /// unlike GetNotification.
         /// </summary>
-        public static NotificationResult GetDelaysAsync(string token)
+        public static NotificationResult GetDelays(string token)
         {
             try
             {

@@ -47,7 +47,7 @@ namespace AlraTro.Services
         public string status { get; set; }
     }
     /// <summary>
-    /// GetNotificationAsync saves open to config, so a missing field is stored as False.
+    /// GetNotification saves open to config, so a missing field is stored as False.
     /// </summary>
     public class NotificationResult
     {

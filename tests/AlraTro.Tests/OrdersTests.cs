@@ -136,7 +136,7 @@ namespace AlraTro.Tests
                         Call(grid, "OnCellClick", new DataGridViewCellEventArgs(5, 0));
                         Assert.Equal(0, grid.Rows.Count);
                         Assert.True((bool)State()["orders"][1]["alarm_read"]);
-                        Assert.Equal("0", CustomerService.GetDelaysAsync(Global.token).result);
+                        Assert.Equal("0", CustomerService.GetDelays(Global.token).result);
                     }),
                     Exit);
             });

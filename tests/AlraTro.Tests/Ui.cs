@@ -108,7 +108,7 @@ namespace AlraTro.Tests
         /// <summary>Logs in through the program's own calls and stores the token, as a past login left it.</summary>
         public static string StoreLogin()
         {
-            Services.CustomerService.LoginAsync(User, Password);
+            Services.CustomerService.Login(User, Password);
             string token = Services.CustomerService.TwoStepVerification(Code(), User, Password).Authorization;
             Services.AuthenticationService.SetAuthenticationToken(token);
             return token;
