@@ -88,10 +88,9 @@ namespace AlraTro.Services
                     var json = response.Content;
                     if (json != null )
                     {
-                        string jsonstring = response.Content;
-                        if (!string.IsNullOrEmpty(jsonstring))
+                        if (!string.IsNullOrEmpty(json))
                         {
-                            NotificationResult obj = JsonConvert.DeserializeObject<NotificationResult>(jsonstring);
+                            NotificationResult obj = JsonConvert.DeserializeObject<NotificationResult>(json);
                             // Assumes the body deserializes to an object; a null result throws,
                             // and the catch turns that into the generic error.
                             GeneralService.SetConfigValue(ConstKeyService.OpenCloseRestaurant, obj.open.ToString());
@@ -120,7 +119,7 @@ namespace AlraTro.Services
                 request.AddHeader("Authorization", token);
                 if (OrderId != "-1")
                 {
-                    request.AddParameter("id", OrderId.ToString());
+                    request.AddParameter("id", OrderId);
                 }
                 IRestResponse response = client.Execute(request);
                 // Deserialized before the status check, so an unparsable body on any status goes
