@@ -1,11 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using AlraTro.Services;
-using System.Windows.Forms;
 using System.IO;
-using Stimulsoft.Report;
-using System.Data.SqlClient;
 using LiteDB;
 using System.Configuration;
 using System.Reflection;
@@ -23,7 +19,7 @@ namespace AlraTro.Services
         /// entry in the app config is used, with |DataDirectory| replaced by the executable's
         /// folder.
         /// </summary>
-        private static string getConnectionStting()
+        private static string getConnectionString()
         {
             string connectionString = Global.LiteDBConnectionString;
 
@@ -71,7 +67,7 @@ namespace AlraTro.Services
             {
                 try
                 {
-                    using (var db = new LiteDatabase(getConnectionStting()))
+                    using (var db = new LiteDatabase(getConnectionString()))
                     {
                         var collection = db.GetCollection<CourierDriver>("CourierDriver");
                         collection.Insert(CourierDriver);
@@ -87,7 +83,7 @@ namespace AlraTro.Services
             {
                 try
                 {
-                    using (var db = new LiteDatabase(getConnectionStting()))
+                    using (var db = new LiteDatabase(getConnectionString()))
                     {
                         var collection = db.GetCollection<CourierDriver>("CourierDriver");
                         // The record is matched by Id.
@@ -104,7 +100,7 @@ namespace AlraTro.Services
             {
                 try
                 {
-                    using (var db = new LiteDatabase(getConnectionStting()))
+                    using (var db = new LiteDatabase(getConnectionString()))
                     {
                         var collection = db.GetCollection<CourierDriver>("CourierDriver");
                         // Deliveries that refer to this driver are left in place.
@@ -121,7 +117,7 @@ namespace AlraTro.Services
             {
                 try
                 {
-                    using (var db = new LiteDatabase(getConnectionStting()))
+                    using (var db = new LiteDatabase(getConnectionString()))
                     {
                         var collection = db.GetCollection<CourierDriver>("CourierDriver");
 
@@ -143,7 +139,7 @@ namespace AlraTro.Services
             {
                 try
                 {
-                    using (var db = new LiteDatabase(getConnectionStting()))
+                    using (var db = new LiteDatabase(getConnectionString()))
                     {
                         var collection = db.GetCollection<CourierDriver>("CourierDriver");
 
@@ -166,7 +162,7 @@ namespace AlraTro.Services
                 {
                     List<CourierDriver> result = new List<CourierDriver>();
 
-                    using (var db = new LiteDatabase(getConnectionStting()))
+                    using (var db = new LiteDatabase(getConnectionString()))
                     {
                         var collection = db.GetCollection<CourierDriver>("CourierDriver");
 
@@ -197,7 +193,7 @@ namespace AlraTro.Services
                 {
                     try
                     {
-                        using (var db = new LiteDatabase(getConnectionStting()))
+                        using (var db = new LiteDatabase(getConnectionString()))
                         {
                             var collection = db.GetCollection<OrderDelivery>("OrderDelivery");
 
@@ -235,7 +231,7 @@ namespace AlraTro.Services
             {
                 try
                 {
-                    using (var db = new LiteDatabase(getConnectionStting()))
+                    using (var db = new LiteDatabase(getConnectionString()))
                     {
                         var collection = db.GetCollection<OrderDelivery>("OrderDelivery");
                         collection.Update(OrderDelivery);
@@ -251,7 +247,7 @@ namespace AlraTro.Services
             {
                 try
                 {
-                    using (var db = new LiteDatabase(getConnectionStting()))
+                    using (var db = new LiteDatabase(getConnectionString()))
                     {
                         var collection = db.GetCollection<OrderDelivery>("OrderDelivery");
 
@@ -276,7 +272,7 @@ namespace AlraTro.Services
                 {
                     List<LiteDB.OrderDelivery> DeliveryTimes = new List<OrderDelivery>();
 
-                    using (var db = new LiteDatabase(getConnectionStting()))
+                    using (var db = new LiteDatabase(getConnectionString()))
                     {
                         var collection = db.GetCollection<OrderDelivery>("OrderDelivery");
                         // The index on DeliverDate supports the range query below. It is created
@@ -313,7 +309,7 @@ namespace AlraTro.Services
             {
                 try
                 {
-                    using (var db = new LiteDatabase(getConnectionStting()))
+                    using (var db = new LiteDatabase(getConnectionString()))
                     {
                         var collection = db.GetCollection<OrderDelivery>("OrderDelivery");
                         var result = collection.FindOne(x => x.OrderId == OrderId);
@@ -329,7 +325,7 @@ namespace AlraTro.Services
             {
                 try
                 {
-                    using (var db = new LiteDatabase(getConnectionStting()))
+                    using (var db = new LiteDatabase(getConnectionString()))
                     {
                         var collection = db.GetCollection<OrderDelivery>("OrderDelivery");
                         // Matches every delivery whose DriverId equals the given value.
@@ -346,7 +342,7 @@ namespace AlraTro.Services
             {
                 try
                 {
-                    using (var db = new LiteDatabase(getConnectionStting()))
+                    using (var db = new LiteDatabase(getConnectionString()))
                     {
                         var collection = db.GetCollection<OrderDelivery>("OrderDelivery");
 
@@ -369,7 +365,7 @@ namespace AlraTro.Services
         {
             try
             {
-                using (var db = new LiteDatabase(getConnectionStting()))
+                using (var db = new LiteDatabase(getConnectionString()))
                 {
                     if (db.CollectionExists("OrderDelivery"))
                     {
