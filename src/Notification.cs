@@ -459,52 +459,52 @@ namespace AlraTro
                     ReviewItem order = Global.notificationResult.review.Where(c => c.id.Trim().Equals(orderCode)).FirstOrDefault();
                     var list = order.order;
 
-                    var arg = order.id;
+                    var orderId = order.id;
 
-                    string arg2 = GeneralService.ToPersianNumber(order.date != null ? order.date : "");
-                    string arg3 = GeneralService.ToPersianNumber(order.time != null ? order.time : "");
+                    string date = GeneralService.ToPersianNumber(order.date != null ? order.date : "");
+                    string time = GeneralService.ToPersianNumber(order.time != null ? order.time : "");
                     string name = order.name;
-                    string arg4 = GeneralService.ToPersianNumber(order.tel != null ? order.tel : "");
+                    string tel = GeneralService.ToPersianNumber(order.tel != null ? order.tel : "");
                     string address = order.address;
-                    string arg5 = "0";
+                    string sendPrice = "0";
                     // When peyk is empty, SendPrice stays "0". The delivery fee is blanked when
                     // config turns it off or when peyk is shorter than three characters, so "50"
                     // prints nothing while "5000" is printed in toman.
                     if (!string.IsNullOrEmpty(order.peyk))
                     {
-                        arg5 = "هزینه پیک : " + GeneralService.CurrencyFormat(order.peyk) + " تومان";
+                        sendPrice = "هزینه پیک : " + GeneralService.CurrencyFormat(order.peyk) + " تومان";
                         if (int.Parse(GeneralService.GetConfigValue("deliverypriceoninvoice")) != 1 || order.peyk.Length < 3)
                         {
-                            arg5 = "";
+                            sendPrice = "";
                         }
                     }
                     // The invoice total is labelled in rial, while the delivery fee above is
                     // labelled in toman.
-                    string arg6 = "جمع فاکتور : " + GeneralService.CurrencyFormat(order.amount) + " ریال";
+                    string price = "جمع فاکتور : " + GeneralService.CurrencyFormat(order.amount) + " ریال";
                     if (int.Parse(GeneralService.GetConfigValue("priceoninvoice")) != 1)
                     {
-                        arg6 = "";
+                        price = "";
                     }
                     string comment = GeneralService.ToPersianNumber(order.description != null ? order.description : "");
                     string notificationType = GeneralService.GetnotificationType(order.bank);
-                    string arg7 = Global.RestaurantInfo.perfix + " " + Global.RestaurantInfo.name + " ( " + Global.RestaurantInfo.name + ")";
-                    string arg8 = "تلفن " + Global.RestaurantInfo.perfix + " " + Global.RestaurantInfo.name + " : " + Global.RestaurantInfo.tel;
+                    string restaurantName = Global.RestaurantInfo.perfix + " " + Global.RestaurantInfo.name + " ( " + Global.RestaurantInfo.name + ")";
+                    string restaurantPhone = "تلفن " + Global.RestaurantInfo.perfix + " " + Global.RestaurantInfo.name + " : " + Global.RestaurantInfo.tel;
                     // The values must match the column order of the DataTable above. The report
                     // reads them by the column names Date, Time, CustomerName and so on.
                     dataTable.Rows.Add(new object[]
                     {
-                        arg2,
-                        arg3,
+                        date,
+                        time,
                         name,
-                        arg4,
+                        tel,
                         address,
-                        arg5,
+                        sendPrice,
                         comment,
                         notificationType,
-                        arg,
-                        arg7,
-                        arg8,
-                        arg6
+                        orderId,
+                        restaurantName,
+                        restaurantPhone,
+                        price
                     });
                     var dataTable2 = new DataTable("OnceOrderItem")
                     {
@@ -598,35 +598,35 @@ namespace AlraTro
                     ReviewItem order = Global.notificationResult.review.Where(c => c.id.Trim().Equals(orderCode)).FirstOrDefault();
 
                     var list = order.order;
-                    string arg = GeneralService.ToPersianNumber(order.date != null ? order.date.ToString() : "");
-                    string arg2 = GeneralService.ToPersianNumber(order.time != null ? order.time.ToString() : "");
-                    string arg3 = GeneralService.ToPersianNumber(order.name != null ? order.name.ToString() : "");
-                    string arg4 = GeneralService.ToPersianNumber(order.peyk != null ? order.peyk.ToString() : "");
-                    string arg5 = GeneralService.ToPersianNumber(order.description != null ? order.description : "");
+                    string date = GeneralService.ToPersianNumber(order.date != null ? order.date : "");
+                    string time = GeneralService.ToPersianNumber(order.time != null ? order.time : "");
+                    string name = GeneralService.ToPersianNumber(order.name != null ? order.name : "");
+                    string sendPrice = GeneralService.ToPersianNumber(order.peyk != null ? order.peyk : "");
+                    string description = GeneralService.ToPersianNumber(order.description != null ? order.description : "");
 
                     DateTime now = DateTime.Now;
                     // Builds the print time as Persian "time  date". It converts to English digits
                     // first and then back to Persian, so the result ends up in Persian digits
                     // whatever digits PersianDateTime returns.
-                    string arg6 = GeneralService.ToPersianNumber(GeneralService.ToEnglishNumber(string.Concat(new string[]
+                    string nowDate = GeneralService.ToPersianNumber(GeneralService.ToEnglishNumber(string.Concat(new string[]
                     {
                         new PersianDateTime(now).ToLongTimeString(),
                         "  ",
                         new PersianDateTime(now).ToShortDateString()
-                    }))).ToString();
+                    })));
                     string notificationType = GeneralService.GetnotificationType(order.bank);
-                    string arg7 = order.id;
+                    string orderId = order.id;
 
                     dataTable.Rows.Add(new object[]
                     {
-                        arg,
-                        arg2,
-                        arg3,
-                        arg6,
-                        arg4,
-                        arg5,
+                        date,
+                        time,
+                        name,
+                        nowDate,
+                        sendPrice,
+                        description,
                         notificationType,
-                        arg7
+                        orderId
                     });
                     var dataTable2 = new DataTable("OnceOrderItem")
                     {
@@ -710,31 +710,31 @@ namespace AlraTro
                     ReviewItem order = Global.notificationResult.review.Where(c => c.id.Trim().Equals(orderCode)).FirstOrDefault();
 
                     var list = order.order;
-                    string arg = GeneralService.ToPersianNumber(order.date != null ? order.date.ToString() : "");
-                    string arg2 = GeneralService.ToPersianNumber(order.time != null ? order.time.ToString() : "");
-                    string arg3 = GeneralService.ToPersianNumber(order.name != null ? order.name.ToString() : "");
-                    string arg4 = GeneralService.ToPersianNumber(order.peyk != null ? order.peyk.ToString() : "");
-                    string arg5 = GeneralService.ToPersianNumber(order.description != null ? order.description : "");
+                    string date = GeneralService.ToPersianNumber(order.date != null ? order.date : "");
+                    string time = GeneralService.ToPersianNumber(order.time != null ? order.time : "");
+                    string name = GeneralService.ToPersianNumber(order.name != null ? order.name : "");
+                    string sendPrice = GeneralService.ToPersianNumber(order.peyk != null ? order.peyk : "");
+                    string description = GeneralService.ToPersianNumber(order.description != null ? order.description : "");
                     DateTime now = DateTime.Now;
-                    string arg6 = order.id;
-                    string arg7 = GeneralService.ToPersianNumber(GeneralService.ToEnglishNumber(string.Concat(new string[]
+                    string orderId = order.id;
+                    string nowDate = GeneralService.ToPersianNumber(GeneralService.ToEnglishNumber(string.Concat(new string[]
                     {
                         new PersianDateTime(now).ToLongTimeString(),
                         "  ",
                         new PersianDateTime(now).ToShortDateString()
-                    }))).ToString();
+                    })));
                     string notificationType = GeneralService.GetnotificationType(order.bank);
 
                     dataTable.Rows.Add(new object[]
                     {
-                        arg,
-                        arg2,
-                        arg3,
-                        arg7,
-                        arg4,
-                        arg5,
+                        date,
+                        time,
+                        name,
+                        nowDate,
+                        sendPrice,
+                        description,
                         notificationType,
-                        arg6
+                        orderId
                     });
                     var dataTable2 = new DataTable("OnceOrderItem")
                     {
