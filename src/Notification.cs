@@ -329,7 +329,7 @@ namespace AlraTro
                         // address, payment type, the "seen" button text, then the two image
                         // columns. Column 9 is filled in below. A time that does not parse is shown
                         // as the server sent it.
-                        dg_Orders.Rows.Add(item.id, item.name, item.tel, DateTime.TryParse(item.time, out DateTime time) ? time.ToString("HH:mm") : item.time, item.address, GeneralService.GetnotificationType(item.bank), "متوجه شدم", null, null);
+                        dg_Orders.Rows.Add(item.id, item.name, item.tel, DateTime.TryParse(item.time, out DateTime time) ? time.ToString("HH:mm") : item.time, item.address, GeneralService.GetPaymentType(item.bank), "متوجه شدم", null, null);
                         // Mono's new rows share the template's style; each row gets its own copy.
                         dg_Orders.Rows[rowindex].DefaultCellStyle = new DataGridViewCellStyle(dg_Orders.RowTemplate.DefaultCellStyle);
 
@@ -486,7 +486,7 @@ namespace AlraTro
                         price = "";
                     }
                     string comment = GeneralService.ToPersianNumber(order.description != null ? order.description : "");
-                    string notificationType = GeneralService.GetnotificationType(order.bank);
+                    string paymentType = GeneralService.GetPaymentType(order.bank);
                     string restaurantName = Global.RestaurantInfo.perfix + " " + Global.RestaurantInfo.name + " ( " + Global.RestaurantInfo.name + ")";
                     string restaurantPhone = "تلفن " + Global.RestaurantInfo.perfix + " " + Global.RestaurantInfo.name + " : " + Global.RestaurantInfo.tel;
                     // The values must match the column order of the DataTable above. The report
@@ -500,7 +500,7 @@ namespace AlraTro
                         address,
                         sendPrice,
                         comment,
-                        notificationType,
+                        paymentType,
                         orderId,
                         restaurantName,
                         restaurantPhone,
@@ -614,7 +614,7 @@ namespace AlraTro
                         "  ",
                         new PersianDateTime(now).ToShortDateString()
                     })));
-                    string notificationType = GeneralService.GetnotificationType(order.bank);
+                    string paymentType = GeneralService.GetPaymentType(order.bank);
                     string orderId = order.id;
 
                     dataTable.Rows.Add(new object[]
@@ -625,7 +625,7 @@ namespace AlraTro
                         nowDate,
                         sendPrice,
                         description,
-                        notificationType,
+                        paymentType,
                         orderId
                     });
                     var dataTable2 = new DataTable("OnceOrderItem")
@@ -723,7 +723,7 @@ namespace AlraTro
                         "  ",
                         new PersianDateTime(now).ToShortDateString()
                     })));
-                    string notificationType = GeneralService.GetnotificationType(order.bank);
+                    string paymentType = GeneralService.GetPaymentType(order.bank);
 
                     dataTable.Rows.Add(new object[]
                     {
@@ -733,7 +733,7 @@ namespace AlraTro
                         nowDate,
                         sendPrice,
                         description,
-                        notificationType,
+                        paymentType,
                         orderId
                     });
                     var dataTable2 = new DataTable("OnceOrderItem")

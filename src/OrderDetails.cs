@@ -30,7 +30,7 @@ namespace AlraTro
                 + "آدرس : " + Order.address + Environment.NewLine
                 + "تاریخ : " + Order.date + "    ساعت : " + Order.time + Environment.NewLine
                 + "توضیحات : " + Order.description + Environment.NewLine
-                + "نحوه پرداخت : " + GeneralService.GetnotificationType(Order.bank) + Environment.NewLine
+                + "نحوه پرداخت : " + GeneralService.GetPaymentType(Order.bank) + Environment.NewLine
                 + "هزینه پیک : " + GeneralService.CurrencyFormat(Order.peyk) + "    تخفیف : " + GeneralService.CurrencyFormat(Order.discount.ToString()) + Environment.NewLine
                 + "جمع فاکتور : " + GeneralService.CurrencyFormat(Order.amount);
             foreach (Order item in Order.order)

@@ -111,7 +111,7 @@ namespace AlraTro.Services
             }
         }
 
-        public static string GetnotificationType(int bank)
+        public static string GetPaymentType(int bank)
         {
             return bank == 1 ? "پرداخت آنلاین" : "پرداخت در محل";
         }

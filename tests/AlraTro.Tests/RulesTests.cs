@@ -23,8 +23,8 @@ namespace AlraTro.Tests
             Assert.Equal("1,850,000", GeneralService.CurrencyFormat("1850000"));
             Assert.Equal("12.5", GeneralService.CurrencyFormat("12.5"));
             Assert.Equal("", GeneralService.CurrencyFormat(""));
-            Assert.Equal("پرداخت آنلاین", GeneralService.GetnotificationType(1));
-            Assert.Equal("پرداخت در محل", GeneralService.GetnotificationType(0));
+            Assert.Equal("پرداخت آنلاین", GeneralService.GetPaymentType(1));
+            Assert.Equal("پرداخت در محل", GeneralService.GetPaymentType(0));
         }
     }
 }
