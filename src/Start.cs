@@ -255,7 +255,6 @@ namespace AlraTro
                 if (result != null)
                 {
                     Global.notificationResult = result;
-                    Global.notificationResult.url = result.url;
                 }
 
                 if (result.status == "true")
@@ -659,7 +658,7 @@ namespace AlraTro
                 else
                 {
                     MessageBox.Show(".سفارش جدید وجود ندارد", Global.AppTitle, MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
-                    cmsOrders.Text = "لیست سفارشات  ( " + 0.ToString() + " ) ";
+                    cmsOrders.Text = "لیست سفارشات  ( 0 ) ";
                 }
 
             }
@@ -692,12 +691,10 @@ namespace AlraTro
         /// </summary>
         private void GetDelays()
         {
-            string token;
-            token = Services.AuthenticationService.GetAuthenticationToken();
+            string token = Services.AuthenticationService.GetAuthenticationToken();
             if (!string.IsNullOrEmpty(token))
             {
-                Services.NotificationResult notificationResult;
-                notificationResult = Services.CustomerService.GetDelays(token);
+                Services.NotificationResult notificationResult = Services.CustomerService.GetDelays(token);
                 // The delays window opens only for status "true" and a count above zero. A zero
                 // count leaves any open window as it is.
                 if (notificationResult.status == "true" && notificationResult.result != null && Convert.ToInt32(notificationResult.result) > 0)
