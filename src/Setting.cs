@@ -17,10 +17,10 @@ namespace AlraTro
             {
                 // Status is fetched online before any local setting is read. A failed call leaves
                 // the designer's default label text in place, and nothing reports it to the user.
-                var otpres = CustomerService.GetRestaurantOpenClose();//گرفتن وضعیت رستوران
-                if (otpres.status)
+                var result = CustomerService.GetRestaurantOpenClose();//گرفتن وضعیت رستوران
+                if (result.status)
                 {
-                    openclose = otpres.open;
+                    openclose = result.open;
                     if (openclose)
                     {
                         lbl_OpenCloseRestaurant.Text = "باز است";
@@ -37,8 +37,7 @@ namespace AlraTro
                 // value does not stop the reads of the others.
                 string notificationSound = GeneralService.GetConfigValue("notificationsound");//صدا
                 string printercash = GeneralService.GetConfigValue("printercash");//چاپگر صندوق
-                int sleepafterupdate;
-                sleepafterupdate = GeneralService.GetConfigNumber("sleepsec");
+                int sleepafterupdate = GeneralService.GetConfigNumber("sleepsec");
                 string printerkitch = GeneralService.GetConfigValue("printerkitch");//چاپگر آشپزخانه
                 string printerService = GeneralService.GetConfigValue("printerservice");//چاپگر آماده سازی
                 string printerService2 = GeneralService.GetConfigValue("printerservice2");//چاپگر آماده سازی
@@ -461,17 +460,17 @@ namespace AlraTro
             {
                 // The label changes only after the service reports success. On failure the old
                 // label stays and the service message is shown.
-                var otpres = CustomerService.ChangeRestaurantOpenClose(true);//باز 
-                if (otpres.status)
+                var result = CustomerService.ChangeRestaurantOpenClose(true);//باز 
+                if (result.status)
                 {
                     lbl_OpenCloseRestaurant.Text = "باز است";
                     lbl_OpenCloseRestaurant.ForeColor = System.Drawing.Color.DarkGreen;
-                    openclose = otpres.status;
+                    openclose = result.status;
 
                 }
                 else
                 {
-                    MessageBox.Show("تغییر وضعیت انجام نشد، " + otpres.message, Global.AppTitle, MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                    MessageBox.Show("تغییر وضعیت انجام نشد، " + result.message, Global.AppTitle, MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                 }
             }
             catch
@@ -483,16 +482,16 @@ namespace AlraTro
         {
             try
             {
-                var otpres = CustomerService.ChangeRestaurantOpenClose(false);//بسته
-                if (otpres.status)
+                var result = CustomerService.ChangeRestaurantOpenClose(false);//بسته
+                if (result.status)
                 {
                     lbl_OpenCloseRestaurant.Text = "بسته است";
                     lbl_OpenCloseRestaurant.ForeColor = System.Drawing.Color.Red;
-                    openclose = !otpres.status;
+                    openclose = !result.status;
                 }
                 else
                 {
-                    MessageBox.Show("تغییر وضعیت انجام نشد، " + otpres.message, Global.AppTitle, MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                    MessageBox.Show("تغییر وضعیت انجام نشد، " + result.message, Global.AppTitle, MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                 }
             }
             catch
@@ -508,10 +507,10 @@ namespace AlraTro
         {
             try
             {
-                var otpres = CustomerService.GetRestaurantOpenClose();//گرفتن وضعیت رستوران
-                if (otpres.status)
+                var result = CustomerService.GetRestaurantOpenClose();//گرفتن وضعیت رستوران
+                if (result.status)
                 {
-                    openclose = otpres.open;
+                    openclose = result.open;
                     if (openclose)
                     {
                         lbl_OpenCloseRestaurant.Text = "باز است";
@@ -525,7 +524,7 @@ namespace AlraTro
                 }
                 else
                 {
-                    MessageBox.Show("گرفتن وضعیت انجام نشد، " + otpres.message, Global.AppTitle, MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                    MessageBox.Show("گرفتن وضعیت انجام نشد، " + result.message, Global.AppTitle, MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                 }
             }
             catch (Exception)
