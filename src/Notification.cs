@@ -117,8 +117,7 @@ namespace AlraTro
                     // the counter goes down only once per order.
                     if (!order.read_status)
                     {
-                        string token = Global.token;
-                        if (CustomerService.SeeOrders(token, orderid).status == "true")
+                        if (CustomerService.SeeOrders(Global.token, orderid).status == "true")
                         {
                             dg_Orders.Rows[rowindex].DefaultCellStyle.BackColor = Color.Green;
                             dg_Orders.Rows[rowindex].DefaultCellStyle.ForeColor = Color.White;
@@ -136,8 +135,7 @@ namespace AlraTro
                 {
                     if (!order.read_status && GeneralService.GetConfigNumber("enableseebutton") != 1)
                     {
-                        string token = Global.token;
-                        if (CustomerService.SeeOrders(token, orderid).status == "true")
+                        if (CustomerService.SeeOrders(Global.token, orderid).status == "true")
                         {
                             dg_Orders.Rows[rowindex].DefaultCellStyle.BackColor = Color.Green;
                             dg_Orders.Rows[rowindex].DefaultCellStyle.ForeColor = Color.White;
