@@ -35,8 +35,8 @@ namespace AlraTro
                 // font of that name is found.
                 if (!Services.GeneralService.ExistFont("Vazir FD"))
                 {
-                    var fonts_directory = Path.Combine(Application.StartupPath, "Vazir-FD.ttf");
-                    AddFontResource(fonts_directory);
+                    var font_file = Path.Combine(Application.StartupPath, "Vazir-FD.ttf");
+                    AddFontResource(font_file);
                 }
                 // Defaults are written to the config file on first run, so later reads of these
                 // keys return a value.

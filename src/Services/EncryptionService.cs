@@ -109,7 +109,7 @@ namespace AlraTro.Services
         /// </summary>
         private static byte[] Generate256BitsOfRandomEntropy()
         {
-            var randomBytes = new byte[32];
+            var randomBytes = new byte[Keysize / 8];
             using (var rngCsp = new RNGCryptoServiceProvider())
             {
                 rngCsp.GetBytes(randomBytes);
